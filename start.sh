@@ -2,9 +2,10 @@
 # Builds the site and serves it at http://127.0.0.1:8080/UI/Pages/Alravan-MediaGallery.aspx
 set -e
 cd "$(dirname "$0")"
-if ! dpkg -s mono-fastcgi-server4 mono-mcs nginx-light postgresql >/dev/null 2>&1; then
+packages="mono-fastcgi-server4 mono-mcs nginx-light postgresql"
+if ! dpkg -s $packages >/dev/null 2>&1; then
     apt-get update
-    apt-get install -y mono-fastcgi-server4 mono-mcs nginx-light postgresql
+    apt-get install -y $packages
 fi
 dotnet build MVPClassLib -o src/bin
 mcs -t:library -r:System.Web -out:src/bin/AjaxControlToolkit.dll stubs/AjaxControlToolkit.cs
