@@ -50,7 +50,7 @@ using MVPClassLib.DataAccess;
             {
                 if (ViewState["dtGallery"] == null)
                 {
-                    ViewState["dtGallery"] = 1;
+                    ViewState["dtGallery"] = new DataTable();
                 }
                 return ViewState["dtGallery"] as DataTable;
             }
