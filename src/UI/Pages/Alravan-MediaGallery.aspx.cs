@@ -107,8 +107,7 @@ using MVPClassLib.DataAccess;
 
         private void ShowGallery()
         {
-            DataTable dtGalleryList = ObjComm.GetEventsMaster();
-            rptgallery.DataSource = dtGalleryList;
+            rptgallery.DataSource = ObjComm.GetEventsMaster();
             rptgallery.DataBind();
         }
         protected void btnpopup_click(object sender, EventArgs e)
